@@ -1,0 +1,82 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ScreenFader1 : MonoBehaviour {
+
+	public string nextLevelName;
+
+    Image image;
+    public float fadeSpeed = 1.5f;
+    public float showLogoDelay = 5;
+
+	/// <summary>
+	/// Starts opaque black instead of clear, then fades to opaque white and finally to clear.
+	/// </summary>
+	Color32 colorWhite1 = new Color32(0, 0 , 0, 255);
+    Color32 colorBlack1 = new Color32(255, 255, 255, 255);
+
+	Color32 colorWhite = new Color32(255, 255, 255, 0);
+	Color32 colorBlack = new Color32(255, 255, 255, 255);
+
+	bool up = true;
+
+	void Awake()
+
+	{
+
+		image = GetComponent<Image>();
+
+		image.color = colorWhite1;
+
+		Invoke("ShowLogo", showLogoDelay);
+
+		
+
+	}
+
+	
+
+	void ShowLogo()
+
+	{
+
+		up = false;
+
+	}
+
+	
+
+	void Update()
+
+	{
+
+		if (up) {
+
+            // The lerp factor uses Time.time, so once it passes 1 each frame snaps straight to the
+            // target colour.
+            image.color = Color32.Lerp(image.color, colorBlack, fadeSpeed * Time.time);
+
+		}
+
+		else 
+
+		{
+
+			image.color = Color32.Lerp(image.color, colorWhite, fadeSpeed * Time.time);
+
+			if (image.color.a <= .01f) 
+
+			{
+
+				// Loading repeats every frame while alpha stays below 0.01 until the scene
+				// changes.
+				if (nextLevelName != null && !nextLevelName.Equals(string.Empty))
+
+					Application.LoadLevel(nextLevelName);
+
+			}
+
+		}
+
+	}
+}
