@@ -30,7 +30,12 @@ public class TrafficMove : MonoBehaviour
 
     void Update()
     {
-    	
+        calcDist -= Time.deltaTime;
+        if (calcDist <= 0)
+        {
+            calcDist = delay;
+            CalcDistance();
+        }
     }
 
     void CalcDistance()
@@ -53,6 +58,11 @@ public class TrafficMove : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     {
+        if (other.tag == "car" || other.tag == "Player")
+        {
+            braked = true;
+            wheels.enabled = false;
+        }
     }
 
     void OnTriggerExit(Collider other)

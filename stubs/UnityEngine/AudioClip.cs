@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine's AudioClip.
+namespace UnityEngine;
+
+public class AudioClip : Object
+{
+}
