@@ -4,29 +4,31 @@ using Xunit;
 
 public class CityTests : SceneTest
 {
-    [Fact]
-    public void StoredSettingsShowOnTheTogglesAndOkStoresThemAndHandsThemToTheGame()
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void StoredSettingsShowOnTheTogglesAndOkStoresThemAndHandsThemToTheGame(int stored)
     {
-        PlayerPrefs.SetInt(Constants.CAR_DAMAGE_PREF, 1);
+        PlayerPrefs.SetInt(Constants.CAR_DAMAGE_PREF, stored);
+        PlayerPrefs.SetInt(Constants.TRANSMISSION_PREF, stored);
         PlayerPrefs.SetInt(Constants.CONTROL_TYPE_PREF, 5);
         CityScene city = new CityScene();
-        Assert.True(city.carDamage.toggleCarDamage.GetComponent<Toggle>().isOn);
+        Assert.Equal(stored == 1, city.carDamage.toggleCarDamage.GetComponent<Toggle>().isOn);
+        Assert.Equal(stored == 1, city.transmission.toggleTransmission.GetComponent<Toggle>().isOn);
         Assert.True(city.controls.toggleWheel.GetComponent<Toggle>().isOn);
-        Assert.False(city.transmission.toggleTransmission.GetComponent<Toggle>().isOn);
 
-        city.carDamage.CarDamage = false;
+        city.carDamage.CarDamage = city.transmission.Transmission = stored == 0;
         city.carDamage.OnBtnOk();
+        city.transmission.OnBtnOk();
         city.controls.ControlType = 1;
         city.controls.OnBtnOkSelectedControls();
-        city.transmission.Transmission = true;
-        city.transmission.OnBtnOk();
 
-        Assert.Equal(0, PlayerPrefs.GetInt(Constants.CAR_DAMAGE_PREF));
+        Assert.Equal(1 - stored, PlayerPrefs.GetInt(Constants.CAR_DAMAGE_PREF));
+        Assert.Equal(1 - stored, PlayerPrefs.GetInt(Constants.TRANSMISSION_PREF));
         Assert.Equal(1, PlayerPrefs.GetInt(Constants.CONTROL_TYPE_PREF));
-        Assert.Equal(1, PlayerPrefs.GetInt(Constants.TRANSMISSION_PREF));
-        Assert.False(city.game.CarDamage);
+        Assert.Equal(stored == 0, city.game.CarDamage);
+        Assert.Equal(stored == 0, city.game.ManualTransmission);
         Assert.Equal(ControlTypeEnum.Arrows, city.game.ControlType);
-        Assert.True(city.game.ManualTransmission);
     }
 
     [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 public class GarageTests : SceneTest
 {
-    static readonly Color red = new Color(1, 0, 0), green = new Color(0, 1, 0), yellow = new Color(1, 1, 0);
+    static readonly Color red = new Color(1, 0, 0), green = new Color(0, 1, 0);
 
     [Fact]
     public void SavedColourIsPaintedButtonsTintedAndAnOpenColourPaintedAndSaved()
@@ -26,20 +26,22 @@ public class GarageTests : SceneTest
     public void ClosedColoursShowTheirDialogUnsavedUntilTheRewardOrTheBonusOpensThem()
     {
         GarageScene garage = new GarageScene();
-        garage.colors.SetColor(2);
-        Assert.True(garage.garage.dialogShowVideo.activeSelf);
-        garage.colors.OpenedRewardColor();
         garage.colors.SetColor(3);
         Assert.True(garage.garage.dialogTimeRemain.activeSelf);
+        garage.colors.SetColor(2);
+        Assert.True(garage.garage.dialogShowVideo.activeSelf);
         Assert.Equal(red, garage.body.material.GetColor("_RedColor"));
         Assert.False(PlayerPrefs.HasKey(Constants.CAR_COLOR_PREF + 0));
 
         garage.colors.OpenedTimeColor();
-        Assert.Equal(0, PlayerPrefs.GetInt(Constants.COLOR_STATE_PREF + "0_2", -1));
         Assert.Equal(0, PlayerPrefs.GetInt(Constants.COLOR_STATE_PREF + "0_3", -1));
         Assert.False(garage.colors.carColorEntity[3].color_lock.activeSelf);
-        garage.colors.SetColor(3);
-        Assert.Equal(yellow, garage.body.material.GetColor("_RedColor"));
+        Assert.True(garage.colors.carColorEntity[2].color_lock.activeSelf);
+        garage.colors.SetColor(2);
+        garage.colors.OpenedRewardColor();
+        Assert.Equal(0, PlayerPrefs.GetInt(Constants.COLOR_STATE_PREF + "0_2", -1));
+        garage.colors.SetColor(2);
+        Assert.Equal(green, garage.body.material.GetColor("_RedColor"));
     }
 
     [Fact]
