@@ -6,11 +6,7 @@ public class Component : Object
     public GameObject gameObject { get; internal set; }
     public Transform transform => gameObject.transform;
 
-    public string tag
-    {
-        get => gameObject.tag;
-        set => gameObject.tag = value;
-    }
+    public string tag => gameObject.tag;
 
     public T GetComponent<T>()
     {
