@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public class CityScene
 {
-    public readonly GameObject root = Scene.Root("City");
+    readonly GameObject root = Scene.Root("City");
     public readonly GameController3 game;
     public readonly GUIController gui;
     public readonly Rigidbody car;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class GarageScene
 {
-    public readonly GameObject root = Scene.Root("Garage");
+    readonly GameObject root = Scene.Root("Garage");
     public readonly GarageController2 garage;
     public readonly GarageGUIController gui;
     public readonly PlayerMoney money;

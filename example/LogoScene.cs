@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class LogoScene
 {
-    public readonly GameObject root = Scene.Root("Logo");
+    readonly GameObject root = Scene.Root("Logo");
     public readonly Image logo;
 
     public LogoScene()

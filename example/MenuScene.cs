@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class MenuScene
 {
-    public readonly GameObject root = Scene.Root("Menu");
+    readonly GameObject root = Scene.Root("Menu");
     public readonly SelectLevelController select;
 
     public MenuScene()

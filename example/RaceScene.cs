@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class RaceScene
 {
-    public readonly GameObject root = Scene.Root("Race");
+    readonly GameObject root = Scene.Root("Race");
     public readonly GUIController gui;
     public readonly StartPoint start;
     public readonly Collider player;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class SplashScene
 {
-    public readonly GameObject root = Scene.Root("Splash");
+    readonly GameObject root = Scene.Root("Splash");
     public readonly Image splash;
     public readonly ScreenFader1 fader;
 
