@@ -86,19 +86,19 @@ static string City()
     Scene.Run(1);
     Console.WriteLine($"car drives up to {city.car.transform.position}: traffic at {city.traffic.transform.position} shown {mesh.activeSelf}");
     city.SetTrafficVisible(true);
-    Console.WriteLine($"traffic seen: axles turning {Turns(city.wheels.forwardWheels)}, wheels turning {Turns(city.wheel[0].transform)}");
+    Console.WriteLine($"traffic seen: axles turning {Scene.Turns(city.wheels.forwardWheels)}, wheels turning {Scene.Turns(city.wheel[0].transform)}");
     city.traffic.SendMessage("OnTriggerEnter", city.otherCar);
-    Console.WriteLine($"a car in its trigger: axles turning {Turns(city.wheels.forwardWheels)}");
+    Console.WriteLine($"a car in its trigger: axles turning {Scene.Turns(city.wheels.forwardWheels)}");
     city.traffic.SendMessage("OnTriggerExit", city.otherCar);
     Scene.Run(1);
-    Console.WriteLine($"1 s after it left: axles turning {Turns(city.wheels.forwardWheels)}");
+    Console.WriteLine($"1 s after it left: axles turning {Scene.Turns(city.wheels.forwardWheels)}");
     mesh.SendMessage("OnCollisionEnter", new Collision(city.car.gameObject));
     Vector3 bumped = city.traffic.transform.position;
-    Console.WriteLine($"bumped by the player at {bumped}: wheels turning {Turns(city.wheel[0].transform)}, 0.2 s later at {city.traffic.transform.position}");
+    Console.WriteLine($"bumped by the player at {bumped}: wheels turning {Scene.Turns(city.wheel[0].transform)}, 0.2 s later at {city.traffic.transform.position}");
     mesh.SendMessage("OnCollisionExit", new Collision(city.car.gameObject));
     Scene.Run(2);
     Console.WriteLine($"2 s after the contact ends: traffic at {city.traffic.transform.position}");
-    Console.WriteLine($"2.2 s after: wheels turning {Turns(city.wheel[0].transform)}, traffic at {city.traffic.transform.position}");
+    Console.WriteLine($"2.2 s after: wheels turning {Scene.Turns(city.wheel[0].transform)}, traffic at {city.traffic.transform.position}");
 
     Application.LoadLevel("Menu");
     return Host.levelToLoad;
@@ -149,12 +149,4 @@ static string Garage()
 static string Paint(GarageScene garage)
 {
     return garage.body.material.name + " " + garage.body.material.GetColor("_RedColor");
-}
-
-/// Runs 0.2 s and tells whether the wheel turned meanwhile.
-static bool Turns(Transform wheel)
-{
-    Quaternion before = wheel.localRotation;
-    Scene.Run(0.2f);
-    return !before.Equals(wheel.localRotation);
 }

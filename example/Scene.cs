@@ -45,6 +45,16 @@ public static class Scene
     }
 
     /// <summary>
+    /// Runs the given seconds and tells whether the wheel turned meanwhile.
+    /// </summary>
+    public static bool Turns(Transform wheel, float seconds = 0.2f)
+    {
+        Quaternion before = wheel.localRotation;
+        Run(seconds);
+        return !before.Equals(wheel.localRotation);
+    }
+
+    /// <summary>
     /// A gauge needle's turn about z in degrees, from -180 to 180.
     /// </summary>
     public static float NeedleAngle(Transform needle)

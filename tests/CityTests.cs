@@ -83,12 +83,12 @@ public class CityTests : SceneTest
         city.car.transform.position = city.traffic.transform.position + new Vector3(5, 0, 0);
         Scene.Run(1);
         Assert.True(mesh.activeSelf);
-        Assert.False(Turns(city.wheels.forwardWheels));
+        Assert.False(Scene.Turns(city.wheels.forwardWheels));
         city.SetTrafficVisible(true);
-        Assert.True(Turns(city.wheels.forwardWheels));
+        Assert.True(Scene.Turns(city.wheels.forwardWheels));
         city.SetTrafficVisible(false);
-        Assert.False(Turns(city.wheels.forwardWheels));
-        Assert.False(Turns(city.wheel[1].transform));
+        Assert.False(Scene.Turns(city.wheels.forwardWheels));
+        Assert.False(Scene.Turns(city.wheel[1].transform));
     }
 
     [Fact]
@@ -99,11 +99,11 @@ public class CityTests : SceneTest
         Scene.Run(Scene.frameTime);
         city.SetTrafficVisible(true);
         city.traffic.SendMessage("OnTriggerEnter", city.otherCar);
-        Assert.False(Turns(city.wheels.forwardWheels));
+        Assert.False(Scene.Turns(city.wheels.forwardWheels));
 
         city.traffic.SendMessage("OnTriggerExit", city.otherCar);
-        Assert.False(Turns(city.wheels.forwardWheels, 0.9f));
-        Assert.True(Turns(city.wheels.forwardWheels));
+        Assert.False(Scene.Turns(city.wheels.forwardWheels, 0.9f));
+        Assert.True(Scene.Turns(city.wheels.forwardWheels));
     }
 
     [Fact]
@@ -116,12 +116,12 @@ public class CityTests : SceneTest
         mesh.SendMessage("OnCollisionEnter", new Collision(city.otherCar.gameObject));
         mesh.SendMessage("OnCollisionEnter", new Collision(city.car.gameObject));
         Vector3 bumped = city.traffic.transform.position;
-        Assert.False(Turns(city.wheel[0].transform, 1));
+        Assert.False(Scene.Turns(city.wheel[0].transform, 1));
 
         mesh.SendMessage("OnCollisionExit", new Collision(city.car.gameObject));
         Scene.Run(2);
         Assert.Equal(bumped, city.traffic.transform.position);
-        Assert.True(Turns(city.wheel[0].transform));
+        Assert.True(Scene.Turns(city.wheel[0].transform));
         Assert.NotEqual(bumped, city.traffic.transform.position);
     }
 }

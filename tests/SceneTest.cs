@@ -20,14 +20,4 @@ public abstract class SceneTest
         PlayerPrefs.SetInt("money", coins);
         PlayerPrefs.SetString(Utilities.moneyVerifyField, Utilities.Md5Sum(coins.ToString()));
     }
-
-    /// <summary>
-    /// Runs the given seconds and tells whether the wheel turned meanwhile.
-    /// </summary>
-    protected static bool Turns(Transform wheel, float seconds = 0.2f)
-    {
-        Quaternion before = wheel.localRotation;
-        Scene.Run(seconds);
-        return !before.Equals(wheel.localRotation);
-    }
 }
