@@ -32,13 +32,11 @@ public class ScreenFader : MonoBehaviour {
 	void Update()
 	{
 		if (up) {
-            // The lerp factor grows with Time.time, so after the first second or so it reaches 1
-            // and the colour jumps rather than fades.
-            image.color = Color32.Lerp(image.color, colorBlack, fadeSpeed * Time.time);
+            image.color = Color32.Lerp(image.color, colorBlack, fadeSpeed * Time.deltaTime);
 		}
 		else 
 		{
-			image.color = Color32.Lerp(image.color, colorWhite, fadeSpeed * Time.time);
+			image.color = Color32.Lerp(image.color, colorWhite, fadeSpeed * Time.deltaTime);
 			// The next level loads once alpha drops to about 0.01; with no name set, the fader
 			// just stays clear.
 			if (image.color.a <= .01f) 

@@ -52,9 +52,7 @@ public class ScreenFader1 : MonoBehaviour {
 
 		if (up) {
 
-            // The lerp factor uses Time.time, so once it passes 1 each frame snaps straight to the
-            // target colour.
-            image.color = Color32.Lerp(image.color, colorBlack, fadeSpeed * Time.time);
+            image.color = Color32.Lerp(image.color, colorBlack, fadeSpeed * Time.deltaTime);
 
 		}
 
@@ -62,7 +60,7 @@ public class ScreenFader1 : MonoBehaviour {
 
 		{
 
-			image.color = Color32.Lerp(image.color, colorWhite, fadeSpeed * Time.time);
+			image.color = Color32.Lerp(image.color, colorWhite, fadeSpeed * Time.deltaTime);
 
 			if (image.color.a <= .01f) 
 

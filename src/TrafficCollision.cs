@@ -20,6 +20,7 @@ public class TrafficCollision : MonoBehaviour
     {
         if (other.gameObject.tag == Constants.PLAYER_CAR_TAG)
         {
+            StopCoroutine("GoFurther");
             splineMove.Pause(0);
 
             foreach (TrafficWheel trafficWheel in trafficWheels)

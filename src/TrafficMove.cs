@@ -60,6 +60,7 @@ public class TrafficMove : MonoBehaviour
     {
         if (other.tag == "car" || other.tag == "Player")
         {
+            StopCoroutine("GoFurther");
             braked = true;
             wheels.enabled = false;
         }

@@ -102,6 +102,11 @@ public class CityTests : SceneTest
         Assert.False(Scene.Turns(city.wheels.forwardWheels));
 
         city.traffic.SendMessage("OnTriggerExit", city.otherCar);
+        Scene.Run(0.5f);
+        city.traffic.SendMessage("OnTriggerEnter", city.otherCar);
+        Assert.False(Scene.Turns(city.wheels.forwardWheels, 0.7f));
+
+        city.traffic.SendMessage("OnTriggerExit", city.otherCar);
         Assert.False(Scene.Turns(city.wheels.forwardWheels, 0.9f));
         Assert.True(Scene.Turns(city.wheels.forwardWheels));
     }
@@ -117,6 +122,11 @@ public class CityTests : SceneTest
         mesh.SendMessage("OnCollisionEnter", new Collision(city.car.gameObject));
         Vector3 bumped = city.traffic.transform.position;
         Assert.False(Scene.Turns(city.wheel[0].transform, 1));
+
+        mesh.SendMessage("OnCollisionExit", new Collision(city.car.gameObject));
+        Scene.Run(1);
+        mesh.SendMessage("OnCollisionEnter", new Collision(city.car.gameObject));
+        Assert.False(Scene.Turns(city.wheel[0].transform, 1.5f));
 
         mesh.SendMessage("OnCollisionExit", new Collision(city.car.gameObject));
         Scene.Run(2);

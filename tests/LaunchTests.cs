@@ -27,11 +27,13 @@ public class LaunchTests : SceneTest
     {
         LogoScene scene = new LogoScene();
         Scene.Run(1);
-        Assert.Equal(1, scene.logo.color.a);
+        Assert.InRange(scene.logo.color.a, 0.5f, 0.95f);
+        Scene.Run(1.04f);
+        Assert.InRange(scene.logo.color.a, 0.5f, 0.95f);
         Assert.Null(Host.levelToLoad);
 
-        Assert.Equal("Splash", Scene.RunUntilLoad(2));
-        Assert.Equal(0, scene.logo.color.a);
+        Assert.Equal("Splash", Scene.RunUntilLoad(3));
+        Assert.InRange(scene.logo.color.a, 0, 0.01f);
     }
 
     [Fact]
@@ -39,6 +41,8 @@ public class LaunchTests : SceneTest
     {
         SplashScene scene = new SplashScene();
         scene.fader.nextLevelName = "";
+        Scene.Run(1);
+        Assert.InRange(scene.splash.color.r, 0.5f, 0.95f);
         Assert.Null(Scene.RunUntilLoad(4));
         Assert.Equal(0, scene.splash.color.a);
     }
