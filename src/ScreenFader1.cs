@@ -21,60 +21,32 @@ public class ScreenFader1 : MonoBehaviour {
 	bool up = true;
 
 	void Awake()
-
 	{
-
 		image = GetComponent<Image>();
-
 		image.color = colorWhite1;
-
 		Invoke("ShowLogo", showLogoDelay);
-
-		
-
 	}
-
-	
 
 	void ShowLogo()
-
 	{
-
 		up = false;
-
 	}
 
-	
-
 	void Update()
-
 	{
-
 		if (up) {
-
             image.color = Color32.Lerp(image.color, colorBlack, fadeSpeed * Time.deltaTime);
-
 		}
-
 		else 
-
 		{
-
 			image.color = Color32.Lerp(image.color, colorWhite, fadeSpeed * Time.deltaTime);
-
 			if (image.color.a <= .01f) 
-
 			{
-
 				// Loading repeats every frame while alpha stays below 0.01 until the scene
 				// changes.
 				if (nextLevelName != null && !nextLevelName.Equals(string.Empty))
-
 					Application.LoadLevel(nextLevelName);
-
 			}
-
 		}
-
 	}
 }
