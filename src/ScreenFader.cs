@@ -9,18 +9,15 @@ public class ScreenFader : MonoBehaviour {
     public float fadeSpeed = 1.5f;
     public float showLogoDelay = 5;
 
-	/// <summary>
-	/// Both colours are white; the names refer to alpha only, 0 for clear and 255 for opaque.
-	/// </summary>
-	Color32 colorWhite = new Color32(255, 255, 255, 0);
-	Color32 colorBlack = new Color32(255, 255, 255, 255);
+	Color32 colorClear = new Color32(255, 255, 255, 0);
+	Color32 colorOpaque = new Color32(255, 255, 255, 255);
 
 	bool up = true;
 
 	void Awake()
 	{
 		image = GetComponent<Image>();
-		image.color = colorWhite;
+		image.color = colorClear;
 		Invoke("ShowLogo", showLogoDelay);
 	}
 	
@@ -32,11 +29,11 @@ public class ScreenFader : MonoBehaviour {
 	void Update()
 	{
 		if (up) {
-            image.color = Color32.Lerp(image.color, colorBlack, fadeSpeed * Time.deltaTime);
+            image.color = Color32.Lerp(image.color, colorOpaque, fadeSpeed * Time.deltaTime);
 		}
 		else 
 		{
-			image.color = Color32.Lerp(image.color, colorWhite, fadeSpeed * Time.deltaTime);
+			image.color = Color32.Lerp(image.color, colorClear, fadeSpeed * Time.deltaTime);
 			// The next level loads once alpha drops to about 0.01; with no name set, the fader
 			// just stays clear.
 			if (image.color.a <= .01f) 

@@ -12,18 +12,18 @@ public class ScreenFader1 : MonoBehaviour {
 	/// <summary>
 	/// Starts opaque black instead of clear, then fades to opaque white and finally to clear.
 	/// </summary>
-	Color32 colorWhite1 = new Color32(0, 0 , 0, 255);
-    Color32 colorBlack1 = new Color32(255, 255, 255, 255);
+	Color32 colorOpaqueBlack = new Color32(0, 0 , 0, 255);
+    Color32 colorOpaqueWhite = new Color32(255, 255, 255, 255);
 
-	Color32 colorWhite = new Color32(255, 255, 255, 0);
-	Color32 colorBlack = new Color32(255, 255, 255, 255);
+	Color32 colorClear = new Color32(255, 255, 255, 0);
+	Color32 colorOpaque = new Color32(255, 255, 255, 255);
 
 	bool up = true;
 
 	void Awake()
 	{
 		image = GetComponent<Image>();
-		image.color = colorWhite1;
+		image.color = colorOpaqueBlack;
 		Invoke("ShowLogo", showLogoDelay);
 	}
 
@@ -35,11 +35,11 @@ public class ScreenFader1 : MonoBehaviour {
 	void Update()
 	{
 		if (up) {
-            image.color = Color32.Lerp(image.color, colorBlack, fadeSpeed * Time.deltaTime);
+            image.color = Color32.Lerp(image.color, colorOpaque, fadeSpeed * Time.deltaTime);
 		}
 		else 
 		{
-			image.color = Color32.Lerp(image.color, colorWhite, fadeSpeed * Time.deltaTime);
+			image.color = Color32.Lerp(image.color, colorClear, fadeSpeed * Time.deltaTime);
 			if (image.color.a <= .01f) 
 			{
 				// Loading repeats every frame while alpha stays below 0.01 until the scene
