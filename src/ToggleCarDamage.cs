@@ -24,7 +24,7 @@ public class ToggleCarDamage : MonoBehaviour
     {
         carDamageInt = PlayerPrefs.GetInt(Constants.CAR_DAMAGE_PREF, 0);
         // Only a stored 1 means on; any other value, or a missing key, means off.
-        CarDamage = (carDamageInt == 1) ? true : false;
+        CarDamage = carDamageInt == 1;
 
         // toggleCarDamage must carry a Toggle; it is read in Awake, before any Start.
         toggleCarDamage.GetComponent<Toggle>().isOn = CarDamage;

@@ -23,7 +23,7 @@ public class ToggleTransmission : MonoBehaviour
     {
         transmissionInt = PlayerPrefs.GetInt(Constants.TRANSMISSION_PREF, 0);
         // Only a stored 1 enables manual transmission; any other value means automatic.
-        Transmission = (transmissionInt == 1) ? true : false;
+        Transmission = transmissionInt == 1;
 
         toggleTransmission.GetComponent<Toggle>().isOn = Transmission;
     }
