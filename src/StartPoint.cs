@@ -12,7 +12,7 @@ public class StartPoint : MonoBehaviour
     /// </summary>
     void OnTriggerExit(Collider other)
     {
-        if (other.tag == "Player")
+        if (other.tag == Constants.PLAYER_TAG)
         {
             transform.parent.SendMessage("StartRace");
             gameObject.SetActive(false);

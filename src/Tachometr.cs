@@ -13,7 +13,7 @@ public class Tachometr : MonoBehaviour
     void Start()
     {
         image = GetComponent<SpriteRenderer>();
-        car = GameObject.FindGameObjectWithTag("MAIN").GetComponent<GameController3>().GetPlayerCar();
+        car = GameObject.FindGameObjectWithTag(Constants.MAIN_TAG).GetComponent<GameController3>().GetPlayerCar();
     }
 
     void Update()

@@ -11,7 +11,7 @@ public class Timer : MonoBehaviour
 
     void Awake()
     {
-        GameObject main = GameObject.FindGameObjectWithTag("MAIN");
+        GameObject main = GameObject.FindGameObjectWithTag(Constants.MAIN_TAG);
         gameCtrl = main.GetComponent<GameController>();
         guiCtrl = main.GetComponent<GUIController>();
     }

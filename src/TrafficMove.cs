@@ -17,7 +17,7 @@ public class TrafficMove : MonoBehaviour
 
     void Start()
     {
-        player = GameObject.FindGameObjectWithTag("Player").transform;
+        player = GameObject.FindGameObjectWithTag(Constants.PLAYER_TAG).transform;
         myTrans = transform;
         // The squared range is compared with sqrMagnitude to avoid a square root, e.g. range 50
         // gives 2500.
@@ -58,7 +58,7 @@ public class TrafficMove : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     {
-        if (other.tag == "car" || other.tag == "Player")
+        if (other.tag == "car" || other.tag == Constants.PLAYER_TAG)
         {
             StopCoroutine("GoFurther");
             braked = true;
@@ -68,7 +68,7 @@ public class TrafficMove : MonoBehaviour
 
     void OnTriggerExit(Collider other)
     {
-        if (other.tag == "car" || other.tag == "Player")
+        if (other.tag == "car" || other.tag == Constants.PLAYER_TAG)
         {
             if (braked)
             {
